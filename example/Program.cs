@@ -17,7 +17,18 @@ namespace Computator.NET.Localization.Example
         private static void Main(string[] args)
         {
             if (args.Length > 0)
-                Thread.CurrentThread.CurrentUICulture = new CultureInfo(args[0]);
+            {
+                try
+                {
+                    Thread.CurrentThread.CurrentUICulture = new CultureInfo(args[0]);
+                }
+                catch (CultureNotFoundException e)
+                {
+                    Console.Error.WriteLine(e.Message);
+                    Environment.ExitCode = 1;
+                    return;
+                }
+            }
             Console.OutputEncoding = new UTF8Encoding(false);
             var classes = new[]
             {
